@@ -4,6 +4,10 @@ public partial class CharlieMoved : MonoBehaviour
 {
     public float SpeedMov = 1f;
     public float JumpForce = 1f;
+    public Rigidbody rb;
+    bool CanJump;
+    float x, y;
+    Animator anim;
 
     // Start is called before the first frame update
     void Start()

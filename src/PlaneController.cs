@@ -6,6 +6,9 @@ public partial class PlaneController : MonoBehaviour
     public int listRing = 30;
     public int distJug = -5;
     public int distRing = 15;
+    public GameObject Jug;
+    public GameObject Ring;
+    int i;
 
     // Start is called before the first frame update
     void Start()

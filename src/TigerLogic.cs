@@ -5,6 +5,9 @@ public partial class TigerLogic : MonoBehaviour
     public float SpeedMov = 1f;
     public float JumpForce = 1f;
     public int life = 4;
+    public Rigidbody rb;
+    bool CanJump;
+    float x, y;
 
     // Start is called before the first frame update
     void Start()
