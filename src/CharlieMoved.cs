@@ -48,6 +48,15 @@ public partial class CharlieMoved : MonoBehaviour
         }
     }
 
+    private void OnTriggerStay(Collider other)
+    {
+        CanJump = true;
+    }
+    private void OnTriggerExit(Collider other)
+    {
+        CanJump = false;
+    }
+
     public void ImDown()
     {
         anim.SetBool("Grounded", false);

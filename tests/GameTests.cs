@@ -54,12 +54,12 @@ public class GameTests
     [Fact]
     public void CharlieMovesAndSetsAnimator()
     {
-        Run("W", "1");
+        var lines = Run("W", "1", "stay", "W", "exit", "W");
         var charlie = All<CharlieMoved>()[0];
         Assert.Equal(Time.deltaTime, charlie.transform.position.z, 3);
-        var anim = charlie.GetComponent<Animator>().values;
-        Assert.Equal(1f, anim["SpeedY"]);
-        Assert.Equal(false, anim["jump"]);
-        Assert.Equal(false, anim["Grounded"]);
+        Assert.Contains("v (0, 0, 0) [SpeedX, 0] [SpeedY, 1] [Grounded, False] [jump, False]", lines[1]);
+        Assert.Contains("v (0, 1, 0) [SpeedX, 0] [SpeedY, 0] [Grounded, True] [jump, True]", lines[3]);
+        Assert.Equal(charlie.JumpForce, charlie.rb.velocity.y);
+        Assert.Contains("[Grounded, False] [jump, False]", lines[5]);
     }
 }
