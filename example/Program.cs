@@ -30,6 +30,7 @@ while ((line = Console.ReadLine()) != null)
     {
         Input.keys.Add(KeyCode.W);
     }
+    Engine.Start();
     if (line == "stay" || line == "exit")
     {
         var message = line == "stay" ? "OnTriggerStay" : "OnTriggerExit";

@@ -147,16 +147,22 @@ public static class Engine
 
     public static void Frame()
     {
+        Start();
+        foreach (var o in scene.Where(started.Contains).ToList())
+        {
+            o.SendMessage("Update");
+        }
+    }
+
+    // Start comes before any other message an object gets.
+    public static void Start()
+    {
         foreach (var o in scene.ToList())
         {
             if (started.Add(o))
             {
                 o.SendMessage("Start");
             }
-        }
-        foreach (var o in scene.Where(started.Contains).ToList())
-        {
-            o.SendMessage("Update");
         }
     }
 }

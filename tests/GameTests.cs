@@ -18,7 +18,7 @@ public class GameTests
     [Fact]
     public void LevelLaysOutJugsAndMovingRings()
     {
-        Assert.Equal(2, Run("", "").Length);
+        Assert.Single(Run(""));
         Assert.Equal(Enumerable.Range(0, 9).Select(i => -5f + 25 * i), All<JugController>().Select(j => j.transform.position.x));
         var rings = All<RingController>();
         Assert.Equal(30, rings.Count);
@@ -35,7 +35,7 @@ public class GameTests
         Run("1", "W");
         Assert.Equal(Time.deltaTime, All<TigerLogic>()[0].transform.position.x, 3);
         Assert.Equal(0, All<Rigidbody>()[0].velocity.y);
-        Run("", "stay", "W");
+        Run("stay", "W");
         Assert.Equal(1, All<Rigidbody>()[0].velocity.y);
     }
 
