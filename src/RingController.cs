@@ -15,7 +15,7 @@ public class RingController : MonoBehaviour
         // Rotation is reset every frame, so the local -z move always heads the same world
         // direction.
         transform.eulerAngles = new Vector3(0, 90, 0);
-        transform.Translate(0, 0, -3 * Time.deltaTime);
+        transform.Translate(0, 0, -Speed * Time.deltaTime);
     }
      private void OnCollisionEnter(Collision collision)
     {

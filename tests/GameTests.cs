@@ -24,7 +24,7 @@ public class GameTests
         Assert.Equal(30, rings.Count);
         for (var i = 0; i < 30; i++)
         {
-            Assert.Equal(15 + 25 * i - 3 * Time.deltaTime, rings[i].transform.position.x, 3);
+            Assert.Equal(15 + 25 * i - rings[i].Speed * Time.deltaTime, rings[i].transform.position.x, 3);
             Assert.Equal(1, rings[i].transform.position.y);
         }
     }
